@@ -19,6 +19,15 @@ public sealed class TorrentGenerationOptions
     public IReadOnlyList<string> WebSeeds { get; set; } = [];
 }
 
+public interface ITorrentGenerationService
+{
+    Task GenerateAsync(
+        string sourcePath,
+        TorrentGenerationOptions options,
+        IProgress<int>? progress,
+        CancellationToken cancellationToken);
+}
+
 public sealed class TorrentGenerationService : ITorrentGenerationService
 {
     public Task GenerateAsync(

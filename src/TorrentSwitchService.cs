@@ -1,5 +1,12 @@
 namespace SeedGen;
 
+public enum TrackerUpdateMode
+{
+    None,
+    Replace,
+    Append
+}
+
 public sealed class TorrentSwitchOptions
 {
     public string OutputDirectory { get; set; } = string.Empty;
