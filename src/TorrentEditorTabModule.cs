@@ -33,6 +33,9 @@ public sealed class TorrentEditorTabModule
     {
     }
 
+    /// <summary>Whether edits have been made since the torrent was opened or saved.</summary>
+    public bool HasUnsavedChanges { get; private set; }
+
     public void Initialize()
     {
     }
