@@ -320,32 +320,7 @@ public sealed class TorrentMagnetTabModule
     {
         try
         {
-            var rootDict = parser.Parse<BDictionary>(path);
-            var infoDict = GetInfoDict(rootDict);
-            // The hash is lower-case hex of the SHA-1 of the re-encoded info dictionary; this
-            // matches the file's own hash only if re-encoding reproduces the original bytes.
-            var infoHash = ComputeInfoHashHex(infoDict).ToLowerInvariant();
-            var name = GetString(infoDict, "name").Trim();
-            var trackers = GetTrackers(rootDict);
-
-            var sb = new StringBuilder();
-            sb.Append("magnet:?xt=urn:btih:");
-            sb.Append(Uri.EscapeDataString(infoHash));
-
-            // A blank or whitespace-only name leaves dn out of the link.
-            if (name.Length > 0)
-            {
-                sb.Append("&dn=");
-                sb.Append(Uri.EscapeDataString(name));
-            }
-
-            foreach (var tracker in trackers)
-            {
-                sb.Append("&tr=");
-                sb.Append(Uri.EscapeDataString(tracker));
-            }
-
-            entry = new MagnetEntry(path, sb.ToString());
+            entry = new MagnetEntry(path, BuildMagnet(parser.Parse<BDictionary>(path)));
             return true;
         }
         catch
@@ -355,7 +330,40 @@ public sealed class TorrentMagnetTabModule
         }
     }
 
-    private static IEnumerable<string> GetTrackers(BDictionary root)
+    /// <summary>
+    /// Builds the magnet link of a parsed torrent; the 查看编辑 tab calls it too, so both tabs give
+    /// the same link for the same file.
+    /// </summary>
+    internal static string BuildMagnet(BDictionary rootDict)
+    {
+        var infoDict = GetInfoDict(rootDict);
+        // The hash is lower-case hex of the SHA-1 of the re-encoded info dictionary; this
+        // matches the file's own hash only if re-encoding reproduces the original bytes.
+        var infoHash = ComputeInfoHashHex(infoDict).ToLowerInvariant();
+        var name = GetString(infoDict, "name").Trim();
+        var trackers = GetTrackers(rootDict);
+
+        var sb = new StringBuilder();
+        sb.Append("magnet:?xt=urn:btih:");
+        sb.Append(Uri.EscapeDataString(infoHash));
+
+        // A blank or whitespace-only name leaves dn out of the link.
+        if (name.Length > 0)
+        {
+            sb.Append("&dn=");
+            sb.Append(Uri.EscapeDataString(name));
+        }
+
+        foreach (var tracker in trackers)
+        {
+            sb.Append("&tr=");
+            sb.Append(Uri.EscapeDataString(tracker));
+        }
+
+        return sb.ToString();
+    }
+
+    internal static IEnumerable<string> GetTrackers(BDictionary root)
     {
         var trackers = new List<string>();
 
@@ -413,7 +421,7 @@ public sealed class TorrentMagnetTabModule
         return emptyInfo;
     }
 
-    private static string GetString(BDictionary dict, string key)
+    internal static string GetString(BDictionary dict, string key)
     {
         if (!dict.TryGetValue(new BString(key), out var valueObj))
         {
@@ -423,7 +431,7 @@ public sealed class TorrentMagnetTabModule
         return valueObj is BString bs ? bs.ToString() : string.Empty;
     }
 
-    private static string ComputeInfoHashHex(BDictionary info)
+    internal static string ComputeInfoHashHex(BDictionary info)
     {
         var encoded = info.EncodeAsBytes();
         var hash = SHA1.HashData(encoded);

@@ -192,7 +192,7 @@ namespace SeedGen
             }
         }
 
-        private static void ApplyTrackers(BDictionary torrent, TorrentSwitchOptions options, StringBuilder log, bool showDetailedLog, string filePath)
+        internal static void ApplyTrackers(BDictionary torrent, TorrentSwitchOptions options, StringBuilder log, bool showDetailedLog, string filePath)
         {
             if (options.TrackerMode == TrackerUpdateMode.None)
             {
