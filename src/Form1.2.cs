@@ -135,12 +135,12 @@ namespace SeedGen
                 string comment = txtComment.Text;
                 bool isPrivate = switchPrivate.Checked;
 
-                // Index 0 is v1, with padding files when alignment is on, and 1 is hybrid. Any
-                // other index, including -1 when nothing is selected, gives v2 only.
+                // Index 0 is v1, with padding files when alignment is on, and 2 is hybrid. Any
+                // other index, 1 (V2) or -1 when nothing is selected, gives v2 only.
                 var torrentType = comboTorrentType.SelectedIndex switch
                 {
                     0 => switchAlign.Checked ? MonoTorrent.TorrentType.V1OnlyWithPaddingFiles : MonoTorrent.TorrentType.V1Only,
-                    1 => MonoTorrent.TorrentType.V1V2Hybrid,
+                    2 => MonoTorrent.TorrentType.V1V2Hybrid,
                     _ => MonoTorrent.TorrentType.V2Only
                 };
 
