@@ -2,9 +2,6 @@ using System.Reflection;
 using BencodeNET.Objects;
 using BencodeNET.Parsing;
 
-// Windows Forms under Mono draws text through Pango, which crashes when two test classes build
-// and paint their forms on two threads at once, so the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace SeedGen.Tests;
 

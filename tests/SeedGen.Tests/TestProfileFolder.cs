@@ -1,5 +1,9 @@
 using System.Runtime.CompilerServices;
 
+// Windows Forms under Mono crashes when two test classes build and paint their forms on two
+// threads at once, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SeedGen.Tests
 {
     /// <summary>

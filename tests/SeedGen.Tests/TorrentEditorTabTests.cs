@@ -4,9 +4,6 @@ using System.Security.Cryptography;
 using BencodeNET.Objects;
 using BencodeNET.Parsing;
 
-// Windows drawn from two test threads at once crash libgdiplus under Mono, so test classes that
-// open the window must not run in parallel.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace SeedGen.Tests;
 
