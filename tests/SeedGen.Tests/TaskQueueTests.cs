@@ -113,14 +113,14 @@ public class TaskQueueTests
     private static void Invoke(object target, string name, params object[] args) =>
         target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(target, args);
 
-    private sealed class FakeRow(string path) : ITaskRow
+    internal sealed class FakeRow(string path) : ITaskRow
     {
         public string SourcePath => path;
         public string Status { get; set; } = "等待中";
         public int Progress { get; set; }
     }
 
-    private sealed class ListLogger : IAppLogger
+    internal sealed class ListLogger : IAppLogger
     {
         public List<string> Lines { get; } = [];
         public void Log(string message) => Lines.Add(message);

@@ -155,6 +155,33 @@ public sealed class TorrentEditorTabTests : IDisposable
         Assert.StartsWith("magnet:?xt=urn:btih:" + Sha1Hex(info) + "&dn=v2%20set&tr=", magnetTabLink);
     }
 
+    [Fact]
+    public async Task BusyStateNamesARunningGenerationAndUnsavedEdits()
+    {
+        var release = new TaskCompletionSource<bool>();
+        var queue = new TaskQueueManager(new WaitingService(release.Task), new TaskQueueTests.ListLogger());
+        var switchModule = (TorrentSwitchTabModule)typeof(Form1).GetField("torrentSwitchTabModule", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(form)!;
+        var busy = new AppBusyStateModule(queue, switchModule, Module);
+        Assert.Null(busy.GetBusyDescription());
+
+        var run = queue.RunAsync(new[] { new TaskQueueTests.FakeRow("a") }, new TorrentGenerationOptions(), CancellationToken.None);
+        Assert.Equal("正在生成种子", busy.GetBusyDescription());
+
+        Drop(Write("one.torrent", SingleFile("one")), "txtTorrentEditorFiles");
+        Assert.Equal("正在生成种子", busy.GetBusyDescription());
+        SetBox("Name", "renamed");
+        Assert.Equal("正在生成种子、查看编辑中有未保存的修改", busy.GetBusyDescription());
+
+        release.SetResult(true);
+        await run;
+        Assert.Equal("查看编辑中有未保存的修改", busy.GetBusyDescription());
+    }
+
+    private sealed class WaitingService(Task release) : ITorrentGenerationService
+    {
+        public Task GenerateAsync(string sourcePath, TorrentGenerationOptions options, IProgress<int>? progress, CancellationToken cancellationToken) => release;
+    }
+
     private TorrentEditorTabModule Module =>
         (TorrentEditorTabModule)typeof(Form1).GetField("torrentEditorTabModule", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(form)!;
 
