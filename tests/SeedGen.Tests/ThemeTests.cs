@@ -1,0 +1,46 @@
+using ReaLTaiizor.Controls;
+using ReaLTaiizor.Enum.Metro;
+
+namespace SeedGen.Tests;
+
+/// <summary>Windows Forms under Mono is not thread-safe, so these controls are not built in parallel with other tests.</summary>
+[CollectionDefinition(nameof(ThemeTests), DisableParallelization = true)]
+[Collection(nameof(ThemeTests))]
+public class ThemeTests
+{
+    /// <summary>
+    /// Form1's cell painting trusts the returned flag, so it must match the theme the grid, the
+    /// text boxes and the Metro style were given.
+    /// </summary>
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void ApplyThemeReportsTheThemeItGaveTheGridAndBoxes(bool dark)
+    {
+        var method = typeof(ThemeHelper).GetMethod(nameof(ThemeHelper.ApplyTheme))!;
+        Style? applied = null;
+        bool refreshed = false;
+        var args = method.GetParameters().Select(p =>
+            p.ParameterType == typeof(bool) ? dark
+            : p.ParameterType == typeof(MetroTextBox[]) ? new[] { new MetroTextBox() }
+            : p.ParameterType == typeof(Action<Style>) ? new Action<Style>(s => applied = s)
+            : p.ParameterType == typeof(Action) ? new Action(() => refreshed = true)
+            : Activator.CreateInstance(p.ParameterType)!).ToArray();
+
+        Assert.Equal(dark, method.Invoke(null, args));
+        Assert.Equal(dark ? Style.Dark : Style.Light, applied);
+        Assert.True(refreshed);
+        var grid = args.OfType<DataGridView>().Single();
+        foreach (var style in new[] { grid.DefaultCellStyle, grid.ColumnHeadersDefaultCellStyle })
+        {
+            Assert.Equal(dark, style.BackColor.GetBrightness() < 0.5f);
+            Assert.Equal(dark, style.ForeColor.GetBrightness() > 0.5f);
+        }
+
+        Assert.Equal(applied, args.OfType<MetroTextBox[]>().Single()[0].Style);
+        foreach (var control in args.OfType<IDisposable>())
+        {
+            control.Dispose();
+        }
+    }
+}
