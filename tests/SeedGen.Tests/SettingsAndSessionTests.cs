@@ -2,13 +2,7 @@ using ReaLTaiizor.Controls;
 
 namespace SeedGen.Tests;
 
-/// <summary>These tests point XDG_CONFIG_HOME at their own folder, so nothing else may run meanwhile.</summary>
-[CollectionDefinition("Profile folder", DisableParallelization = true)]
-public class ProfileFolderCollection
-{
-}
-
-[Collection("Profile folder")]
+/// <summary>These tests point XDG_CONFIG_HOME at their own folder; the test classes run one after another.</summary>
 public sealed class SettingsAndSessionTests : IDisposable
 {
     private readonly string? savedConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");

@@ -3,9 +3,6 @@ using ReaLTaiizor.Enum.Metro;
 
 namespace SeedGen.Tests;
 
-/// <summary>Windows Forms under Mono is not thread-safe, so these controls are not built in parallel with other tests.</summary>
-[CollectionDefinition(nameof(ThemeTests), DisableParallelization = true)]
-[Collection(nameof(ThemeTests))]
 public class ThemeTests
 {
     /// <summary>
