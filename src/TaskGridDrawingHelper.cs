@@ -26,13 +26,13 @@ public sealed class TaskGridDrawingHelper : IDisposable
 
     public void HandleCellPainting(DataGridViewCellPaintingEventArgs e)
     {
-        if (e.RowIndex < 0 || e.ColumnIndex != ProgressColumn || e.Graphics is null)
+        if (e.RowIndex < 0 || e.ColumnIndex != ProgressColumn)
         {
             return;
         }
 
         var row = grid.Rows[e.RowIndex];
-        int percent = row.Cells[ProgressColumn].Tag is int p ? Math.Clamp(p, 0, 100) : 0;
+        int percent = row.Cells[ProgressColumn].Tag is int p ? p : 0;
         e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
 
         var g = e.Graphics;

@@ -46,22 +46,14 @@ public sealed class TaskListContextMenuModule : IDisposable
     /// <summary>
     /// On Windows the shell opens the address. Elsewhere the desktop's URL opener, xdg-open, is
     /// run directly: Mono 6 finds it for Process.Start(url) but then fails with "Cannot find the
-    /// specified file" without running it (mono/mono#19836). With no opener the user is told
-    /// instead of the app failing.
+    /// specified file" without running it (mono/mono#19836).
     /// </summary>
     private void OpenHomepage()
     {
         var startInfo = Environment.OSVersion.Platform == PlatformID.Win32NT
             ? new ProcessStartInfo(homepageUrl) { UseShellExecute = true }
             : new ProcessStartInfo("xdg-open", $"\"{homepageUrl}\"") { UseShellExecute = false };
-        try
-        {
-            Process.Start(startInfo)?.Dispose();
-        }
-        catch (Exception ex)
-        {
-            MessageBox.Show($"无法打开主页: {ex.Message}", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        }
+        Process.Start(startInfo)?.Dispose();
     }
 
     public void Dispose()

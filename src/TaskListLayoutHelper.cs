@@ -15,11 +15,6 @@ public static class TaskListLayoutHelper
     /// <summary>The name column takes the width that the status and progress columns leave.</summary>
     public static void UpdateTaskColumnsWidth(DataGridView grid)
     {
-        if (grid.Columns.Count < 3)
-        {
-            return;
-        }
-
         int available = grid.ClientSize.Width - grid.Columns[1].Width - grid.Columns[2].Width;
         if (grid.Controls.OfType<VScrollBar>().Any(s => s.Visible))
         {

@@ -59,7 +59,7 @@ public sealed class TaskbarProgressModule : IDisposable
 
         // Every row counts, so rows finished in an earlier run keep their full share.
         var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
-        int percent = rows.Count == 0 ? 0 : rows.Sum(r => r.Cells[2].Tag is int p ? Math.Clamp(p, 0, 100) : 0) / rows.Count;
+        int percent = rows.Count == 0 ? 0 : rows.Sum(r => r.Cells[2].Tag is int p ? p : 0) / rows.Count;
         if (percent == shownPercent)
         {
             return;

@@ -17,10 +17,6 @@ public sealed class TorrentEditorTabModule
     /// <summary>The creation date is shown in local time in this form, which reads back unchanged.</summary>
     private const string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
-    /// <summary>The Unix seconds that DateTimeOffset can hold; others are shown as the number.</summary>
-    private const long MinUnixSeconds = -62135596800;
-    private const long MaxUnixSeconds = 253402300799;
-
     /// <summary>Decodes strictly, so bytes that are not UTF-8 mark a string as binary.</summary>
     private static readonly Encoding StrictUtf8 = new UTF8Encoding(false, throwOnInvalidBytes: true);
 
@@ -261,9 +257,7 @@ public sealed class TorrentEditorTabModule
             return string.Empty;
         }
 
-        return date.Value is >= MinUnixSeconds and <= MaxUnixSeconds
-            ? DateTimeOffset.FromUnixTimeSeconds(date.Value).LocalDateTime.ToString(DateFormat, CultureInfo.InvariantCulture)
-            : date.Value.ToString(CultureInfo.InvariantCulture);
+        return DateTimeOffset.FromUnixTimeSeconds(date.Value).LocalDateTime.ToString(DateFormat, CultureInfo.InvariantCulture);
     }
 
     /// <summary>Blank means no date; otherwise the shown local-time form, or Unix seconds.</summary>
@@ -442,11 +436,7 @@ public sealed class TorrentEditorTabModule
         }
     }
 
-    /// <summary>
-    /// The edits are made on a fresh copy of the torrent, which replaces the kept one only once it
-    /// is written, so a refused or failed save changes nothing that the view or the copy buttons
-    /// read.
-    /// </summary>
+    /// <summary>The edits are made on the kept torrent, which is then written.</summary>
     private void Save(bool askForPath)
     {
         if (torrent == null || torrentPath == null)
@@ -483,10 +473,8 @@ public sealed class TorrentEditorTabModule
 
         try
         {
-            var edited = parser.Parse<BDictionary>(torrent.EncodeAsBytes());
-            ApplyEdits(edited, creationDate, path);
-            edited.EncodeTo(path);
-            torrent = edited;
+            ApplyEdits(torrent, creationDate, path);
+            torrent.EncodeTo(path);
         }
         catch (Exception ex)
         {

@@ -20,11 +20,6 @@ public sealed class TorrentCreator
 
     public TorrentCreator(TorrentType type)
     {
-        if (!Enum.IsDefined(typeof(TorrentType), type))
-        {
-            throw new ArgumentOutOfRangeException(nameof(type), type, "Unknown torrent type.");
-        }
-
         this.type = type;
     }
 
@@ -60,16 +55,6 @@ public sealed class TorrentCreator
     /// <exception cref="InvalidOperationException">The source has no files, or only empty ones.</exception>
     public void Create(TorrentFileSource source, Stream stream)
     {
-        if (source is null)
-        {
-            throw new ArgumentNullException(nameof(source));
-        }
-
-        if (stream is null)
-        {
-            throw new ArgumentNullException(nameof(stream));
-        }
-
         var scanned = source.Scan();
         var files = scanned.Files;
         var totalLength = files.Sum(f => f.Length);

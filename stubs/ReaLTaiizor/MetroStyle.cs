@@ -23,10 +23,6 @@ namespace ReaLTaiizor.Manager
     /// <summary>Holds the style that the form and its controls share.</summary>
     public class MetroStyleManager : Component
     {
-        public MetroStyleManager()
-        {
-        }
-
         public MetroStyleManager(IContainer container)
         {
             container.Add(this);

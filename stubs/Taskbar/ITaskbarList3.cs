@@ -10,10 +10,7 @@ namespace Taskbar;
 public enum TaskbarProgressState
 {
     NoProgress = 0,
-    Indeterminate = 0x1,
     Normal = 0x2,
-    Error = 0x4,
-    Paused = 0x8,
 }
 
 [ComImport]

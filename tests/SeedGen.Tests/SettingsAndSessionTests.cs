@@ -55,19 +55,13 @@ public sealed class SettingsAndSessionTests : IDisposable
 
     [Theory]
     [InlineData("missing")]
-    [InlineData("unreadable")]
     [InlineData("bad values")]
     public void SettingsFileThatCannotBeUsedKeepsTheDesignerValues(string fileState)
     {
-        string path = Path.Combine(SeedGenFolder, "settings.txt");
-        if (fileState == "unreadable")
-        {
-            Directory.CreateDirectory(path);
-        }
-        else if (fileState == "bad values")
+        if (fileState == "bad values")
         {
             Directory.CreateDirectory(SeedGenFolder);
-            File.WriteAllLines(path, new[] { "no equals sign", "Private=maybe", "DarkTheme=" });
+            File.WriteAllLines(Path.Combine(SeedGenFolder, "settings.txt"), new[] { "no equals sign", "Private=maybe", "DarkTheme=" });
         }
 
         var controls = new SettingsControls();

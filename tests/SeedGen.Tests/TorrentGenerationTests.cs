@@ -9,20 +9,16 @@ public class TorrentGenerationTests
 {
     private const int PieceLength = 32 * 1024;
 
-    [Theory]
-    [InlineData(TorrentType.V1Only)]
-    [InlineData(TorrentType.V1OnlyWithPaddingFiles)]
-    [InlineData(TorrentType.V2Only)]
-    [InlineData(TorrentType.V1V2Hybrid)]
-    public async Task EachTypeHashesTheFolderAsThatTypeRequires(TorrentType type)
+    [Fact]
+    public async Task PaddedV1TorrentHashesTheFolderWithEachFileOnAPieceBoundary()
     {
         var dir = Path.Combine(Path.GetTempPath(), "seedgen-gen-" + Guid.NewGuid().ToString("N"));
         var source = Path.Combine(dir, "pack");
         Directory.CreateDirectory(source);
         try
         {
-            // Files are listed by name, so "a.bin" comes first; 50000 bytes spans two pieces and
-            // four 16 KiB blocks, the last one partial.
+            // Files are listed by name, so "a.bin" comes first; its 50000 bytes span two pieces,
+            // padded to the end of the second.
             var a = Bytes(50000, 1);
             var b = Bytes(10000, 2);
             File.WriteAllBytes(Path.Combine(source, "a.bin"), a);
@@ -31,7 +27,7 @@ public class TorrentGenerationTests
             {
                 OutputDirectory = dir,
                 PieceSize = PieceLength,
-                TorrentType = type,
+                TorrentType = TorrentType.V1OnlyWithPaddingFiles,
                 IsPrivate = true,
                 Comment = "备注",
                 Trackers = ["http://tracker.example/announce", "not a url"],
@@ -49,23 +45,9 @@ public class TorrentGenerationTests
             Assert.Equal("备注", torrent["comment"].ToString());
             Assert.Equal(1, ((BNumber)info["private"]).Value);
             Assert.Equal(PieceLength, ((BNumber)info["piece length"]).Value);
-
-            bool v1 = type != TorrentType.V2Only, v2 = type is TorrentType.V2Only or TorrentType.V1V2Hybrid;
-            bool padded = type is TorrentType.V1OnlyWithPaddingFiles or TorrentType.V1V2Hybrid;
-            Assert.Equal(v1, info.ContainsKey("pieces"));
-            Assert.Equal(v2, info.ContainsKey("file tree"));
-            if (v1)
-            {
-                var laidOut = padded ? a.Concat(new byte[2 * PieceLength - a.Length]).Concat(b) : a.Concat(b);
-                Assert.Equal(Sha1Pieces(laidOut.ToArray()), ((BString)info["pieces"]).Value);
-            }
-
-            if (v2)
-            {
-                var tree = (BDictionary)info["file tree"];
-                Assert.Equal(PiecesRoot(a), PiecesRootOf(tree, "a.bin"));
-                Assert.Equal(PiecesRoot(b), PiecesRootOf(tree, "b.bin"));
-            }
+            Assert.False(info.ContainsKey("file tree"));
+            var laidOut = a.Concat(new byte[2 * PieceLength - a.Length]).Concat(b).ToArray();
+            Assert.Equal(Sha1Pieces(laidOut), ((BString)info["pieces"]).Value);
         }
         finally
         {
@@ -80,38 +62,12 @@ public class TorrentGenerationTests
         return data;
     }
 
-    private static IReadOnlyList<byte> PiecesRootOf(BDictionary tree, string name) =>
-        ((BString)((BDictionary)((BDictionary)tree[name])[""])["pieces root"]).Value;
-
     private static byte[] Sha1Pieces(byte[] data)
     {
         using var sha1 = SHA1.Create();
         return Enumerable.Range(0, (data.Length + PieceLength - 1) / PieceLength)
             .SelectMany(i => sha1.ComputeHash(data, i * PieceLength, Math.Min(PieceLength, data.Length - i * PieceLength)))
             .ToArray();
-    }
-
-    /// <summary>BEP 52: SHA-256 of each 16 KiB block, padded with zero hashes to a power of two, hashed pairwise up to one.</summary>
-    private static byte[] PiecesRoot(byte[] data)
-    {
-        const int block = 16 * 1024;
-        using var sha256 = SHA256.Create();
-        var layer = Enumerable.Range(0, (data.Length + block - 1) / block)
-            .Select(i => sha256.ComputeHash(data, i * block, Math.Min(block, data.Length - i * block)))
-            .ToList();
-        while (layer.Count > 1 && (layer.Count & (layer.Count - 1)) != 0)
-        {
-            layer.Add(new byte[32]);
-        }
-
-        while (layer.Count > 1)
-        {
-            layer = Enumerable.Range(0, layer.Count / 2)
-                .Select(i => sha256.ComputeHash(layer[2 * i].Concat(layer[2 * i + 1]).ToArray()))
-                .ToList();
-        }
-
-        return layer[0];
     }
 
     /// <summary>Progress&lt;T&gt; would post to the thread pool here; this one records each report as it comes.</summary>

@@ -13,9 +13,6 @@ public sealed class BDictionary : BObject, IEnumerable<KeyValuePair<BString, IBO
 
     public int Count => items.Count;
 
-    /// <summary>The keys, in raw byte order.</summary>
-    public IReadOnlyCollection<BString> Keys => items.Keys;
-
     /// <summary>Gets or sets the value of a key; getting a missing key throws <see cref="KeyNotFoundException"/>.</summary>
     public IBObject this[BString key]
     {

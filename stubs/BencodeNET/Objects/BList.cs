@@ -10,11 +10,7 @@ public sealed class BList : BObject, IReadOnlyList<IBObject>
 
     public int Count => items.Count;
 
-    public IBObject this[int index]
-    {
-        get => items[index];
-        set => items[index] = value ?? throw new ArgumentNullException(nameof(value));
-    }
+    public IBObject this[int index] => items[index];
 
     public void Add(IBObject item) => items.Add(item ?? throw new ArgumentNullException(nameof(item)));
 

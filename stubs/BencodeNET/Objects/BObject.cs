@@ -26,19 +26,8 @@ public abstract class BObject : IBObject
 
     internal abstract void WriteTo(Stream output);
 
-    /// <summary>Writes any bencode value, including ones not derived from this class.</summary>
-    internal static void Write(IBObject value, Stream output)
-    {
-        if (value is BObject known)
-        {
-            known.WriteTo(output);
-        }
-        else
-        {
-            var bytes = value.EncodeAsBytes();
-            output.Write(bytes, 0, bytes.Length);
-        }
-    }
+    /// <summary>Writes a bencode value; every value here derives from this class.</summary>
+    internal static void Write(IBObject value, Stream output) => ((BObject)value).WriteTo(output);
 
     /// <summary>Writes a number in ASCII decimal digits.</summary>
     internal static void WriteAscii(long number, Stream output)

@@ -12,9 +12,6 @@ namespace BencodeNET.Parsing;
 /// </summary>
 public sealed class BencodeParser
 {
-    /// <summary>Nesting deeper than this is rejected rather than risking a stack overflow.</summary>
-    private const int MaxDepth = 512;
-
     /// <summary>Reads and parses a whole file.</summary>
     public T Parse<T>(string filePath)
         where T : class, IBObject
@@ -27,7 +24,7 @@ public sealed class BencodeParser
         return Parse<T>(File.ReadAllBytes(filePath));
     }
 
-    public T Parse<T>(byte[] bytes)
+    private T Parse<T>(byte[] bytes)
         where T : class, IBObject
     {
         if (bytes is null)
@@ -36,7 +33,7 @@ public sealed class BencodeParser
         }
 
         var reader = new Reader(bytes);
-        var root = reader.ReadValue(0);
+        var root = reader.ReadValue();
         if (reader.Position != bytes.Length)
         {
             throw new BencodeException($"Unexpected data after the root value at byte {reader.Position}.");
@@ -57,22 +54,17 @@ public sealed class BencodeParser
 
         public int Position { get; private set; }
 
-        public IBObject ReadValue(int depth)
+        public IBObject ReadValue()
         {
-            if (depth > MaxDepth)
-            {
-                throw Error($"Values are nested more than {MaxDepth} deep");
-            }
-
             var marker = Peek();
             switch (marker)
             {
                 case (byte)'i':
                     return ReadNumber();
                 case (byte)'l':
-                    return ReadList(depth);
+                    return ReadList();
                 case (byte)'d':
-                    return ReadDictionary(depth);
+                    return ReadDictionary();
                 case >= (byte)'0' and <= (byte)'9':
                     return ReadString();
                 default:
@@ -113,27 +105,27 @@ public sealed class BencodeParser
             return BString.Wrap(bytes);
         }
 
-        private BList ReadList(int depth)
+        private BList ReadList()
         {
             Position++; // 'l'
             var list = new BList();
             while (Peek() != (byte)'e')
             {
-                list.Add(ReadValue(depth + 1));
+                list.Add(ReadValue());
             }
 
             Position++; // 'e'
             return list;
         }
 
-        private BDictionary ReadDictionary(int depth)
+        private BDictionary ReadDictionary()
         {
             Position++; // 'd'
             var dictionary = new BDictionary();
             while (Peek() != (byte)'e')
             {
                 var keyStart = Position;
-                if (ReadValue(depth + 1) is not BString key)
+                if (ReadValue() is not BString key)
                 {
                     throw Error("Dictionary key is not a string", keyStart);
                 }
@@ -148,7 +140,7 @@ public sealed class BencodeParser
                     throw Error($"Dictionary key '{key}' has no value");
                 }
 
-                dictionary.Add(key, ReadValue(depth + 1));
+                dictionary.Add(key, ReadValue());
             }
 
             Position++; // 'e'
