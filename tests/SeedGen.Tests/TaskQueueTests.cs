@@ -73,7 +73,7 @@ public class TaskQueueTests
         try
         {
             form.Show();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new FormContext(form));
             var grid = Field<DataGridView>(form, "listTasks");
             var drop = new DataObject(DataFormats.FileDrop, new[] { file, Path.Combine(dir, "missing"), folder, file });
             Invoke(form, "ListTasks_DragDrop", grid, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
@@ -112,6 +112,15 @@ public class TaskQueueTests
 
     private static void Invoke(object target, string name, params object[] args) =>
         target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(target, args);
+
+    /// <summary>
+    /// Mono's WindowsFormsSynchronizationContext posts to one control made on whichever thread first
+    /// used it, which under xunit need not be this test's; this posts to the form, which this test pumps.
+    /// </summary>
+    private sealed class FormContext(Control form) : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object? state) => form.BeginInvoke(d, state);
+    }
 
     internal sealed class FakeRow(string path) : ITaskRow
     {
