@@ -414,11 +414,8 @@ public sealed class TorrentMagnetTabModule
             return infoDict;
         }
 
-        // A missing or non-dictionary info yields an empty dictionary, so such a file still
-        // produces a magnet, hashed from empty info, rather than failing.
-        var emptyInfo = new BDictionary();
-        rootDict[new BString("info")] = emptyInfo;
-        return emptyInfo;
+        // A missing or non-dictionary info fails the file; a hash of empty info names no torrent.
+        throw new InvalidDataException("缺少info字典");
     }
 
     internal static string GetString(BDictionary dict, string key)

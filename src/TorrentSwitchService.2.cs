@@ -50,6 +50,9 @@ namespace SeedGen
             bool showDetailedLog = selectedFiles.Count <= 10;
             var parser = new BencodeParser();
             var outputDir = options.OutputDirectory?.Trim() ?? string.Empty;
+            // The selected sources and the copies written so far; a copy whose path either holds
+            // gets a numbered name, so no source is written to and no copy is lost.
+            var takenPaths = new HashSet<string>(selectedFiles.Select(Path.GetFullPath), StringComparer.OrdinalIgnoreCase);
 
             for (int i = 0; i < selectedFiles.Count; i++)
             {
@@ -133,9 +136,13 @@ namespace SeedGen
                     }
 
                     Directory.CreateDirectory(saveDir);
-                    // The original file name is kept, so two inputs with the same name sent to one
-                    // output folder overwrite each other and both count as successes.
+                    // The original file name is kept unless a source or an earlier copy of this run
+                    // holds that path; then " (2)", " (3)" and so on go before the extension.
                     var savePath = Path.Combine(saveDir, Path.GetFileName(filePath));
+                    for (int n = 2; !takenPaths.Add(Path.GetFullPath(savePath)); n++)
+                    {
+                        savePath = Path.Combine(saveDir, $"{Path.GetFileNameWithoutExtension(filePath)} ({n}){Path.GetExtension(filePath)}");
+                    }
 
                     torrent.EncodeTo(savePath);
                     result.SuccessCount++;

@@ -85,6 +85,22 @@ public sealed class TorrentSwitchServiceTests : IDisposable
     }
 
     [Fact]
+    public void OutputFolderHoldingTheSourceKeepsTheSourceAndWritesANumberedCopy()
+    {
+        var source = WriteTorrent("c");
+        var summary = new TorrentSwitchService().Convert(new[] { source }, new TorrentSwitchOptions
+        {
+            OutputDirectory = folder,
+            ApplyComment = true,
+            Comment = "edited"
+        });
+
+        Assert.Equal((1, 0), (summary.SuccessCount, summary.FailCount));
+        Assert.False(Read(source).ContainsKey("comment"));
+        Assert.Equal("edited", Read(Path.Combine(folder, "c (2).torrent"))["comment"].ToString());
+    }
+
+    [Fact]
     public void TorrentWithoutInfoAndUnreadableFileFailWhileOthersSucceed()
     {
         var good = WriteTorrent("good");
