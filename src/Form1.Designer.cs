@@ -68,8 +68,8 @@ namespace SeedGen
             this.lblSwitchOutput = new MetroLabel();
             this.txtSwitchOutputPath = new MetroTextBox();
             this.btnSwitchBrowseOutput = new MetroButton();
-            this.lblSwitchOverwrite = new MetroLabel();
-            this.switchSwitchOverwrite = new ToggleSwitch();
+            this.lblSwitchOutputToSourceDirectory = new MetroLabel();
+            this.switchSwitchOutputToSourceDirectory = new ToggleSwitch();
             this.progressSwitch = new System.Windows.Forms.ProgressBar();
             this.lblSwitchStatus = new MetroLabel();
             this.panelTorrentSwitchRight = new System.Windows.Forms.Panel();

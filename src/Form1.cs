@@ -88,8 +88,8 @@ public partial class Form1 : MetroForm
     private MetroLabel lblSwitchOutput;
     private MetroTextBox txtSwitchOutputPath;
     private MetroButton btnSwitchBrowseOutput;
-    private MetroLabel lblSwitchOverwrite;
-    private ToggleSwitch switchSwitchOverwrite;
+    private MetroLabel lblSwitchOutputToSourceDirectory;
+    private ToggleSwitch switchSwitchOutputToSourceDirectory;
     private System.Windows.Forms.ProgressBar progressSwitch;
     private MetroLabel lblSwitchStatus;
     private MetroLabel lblSwitchTrackerMode;
@@ -190,7 +190,7 @@ public partial class Form1 : MetroForm
             btnSwitchAddFolder,
             btnSwitchRemove,
             btnSwitchClear,
-            switchSwitchOverwrite,
+            switchSwitchOutputToSourceDirectory,
             txtSwitchOutputPath,
             btnSwitchBrowseOutput,
             comboSwitchTrackerMode,
@@ -411,8 +411,8 @@ public partial class Form1 : MetroForm
         // switch so a hidden setting cannot stay on.
         Action updateAlignAvailability = () =>
         {
-            bool isMax = comboTorrentType.SelectedIndex == 0;
-            if (isMax)
+            bool isV1 = comboTorrentType.SelectedIndex == 0;
+            if (isV1)
             {
                 switchAlign.Enabled = true;
             }
@@ -430,11 +430,11 @@ public partial class Form1 : MetroForm
 
 
         // 程序退出时自动保存设置
-        FormClosing += (_, __) =>
+        FormClosing += (_, e) =>
         {
             // Cleanup is skipped if an earlier handler cancelled the close, so the form keeps
             // working.
-            if (__ is not null && __.Cancel) return;
+            if (e is not null && e.Cancel) return;
             // Settings are saved before modules are disposed, while the bound controls still hold
             // their values.
             appSettingsModule.Save();
@@ -666,7 +666,7 @@ public partial class Form1 : MetroForm
         btnSwitchAddFolder.Style = style;
         btnSwitchRemove.Style = style;
         btnSwitchClear.Style = style;
-        lblSwitchOverwrite.Style = style;
+        lblSwitchOutputToSourceDirectory.Style = style;
         lblSwitchStatus.Style = style;
         lblSwitchTrackerMode.Style = style;
         comboSwitchTrackerMode.Style = style;

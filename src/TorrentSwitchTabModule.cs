@@ -20,7 +20,7 @@ namespace SeedGen
         private readonly MetroButton btnAddFolder;
         private readonly MetroButton btnRemove;
         private readonly MetroButton btnClear;
-        private readonly ToggleSwitch switchOverwriteSource;
+        private readonly ToggleSwitch switchOutputToSourceDirectory;
         private readonly MetroTextBox txtOutputPath;
         private readonly MetroButton btnBrowseOutput;
         private readonly MetroComboBox comboTrackerMode;
@@ -54,7 +54,7 @@ namespace SeedGen
             MetroButton btnAddFolder,
             MetroButton btnRemove,
             MetroButton btnClear,
-            ToggleSwitch switchOverwriteSource,
+            ToggleSwitch switchOutputToSourceDirectory,
             MetroTextBox txtOutputPath,
             MetroButton btnBrowseOutput,
             MetroComboBox comboTrackerMode,
@@ -78,7 +78,7 @@ namespace SeedGen
             this.btnAddFolder = btnAddFolder ?? throw new ArgumentNullException(nameof(btnAddFolder));
             this.btnRemove = btnRemove ?? throw new ArgumentNullException(nameof(btnRemove));
             this.btnClear = btnClear ?? throw new ArgumentNullException(nameof(btnClear));
-            this.switchOverwriteSource = switchOverwriteSource ?? throw new ArgumentNullException(nameof(switchOverwriteSource));
+            this.switchOutputToSourceDirectory = switchOutputToSourceDirectory ?? throw new ArgumentNullException(nameof(switchOutputToSourceDirectory));
             this.txtOutputPath = txtOutputPath ?? throw new ArgumentNullException(nameof(txtOutputPath));
             this.btnBrowseOutput = btnBrowseOutput ?? throw new ArgumentNullException(nameof(btnBrowseOutput));
             this.comboTrackerMode = comboTrackerMode ?? throw new ArgumentNullException(nameof(comboTrackerMode));
@@ -120,7 +120,7 @@ namespace SeedGen
                 txtOutputPath.Text = dir;
             });
 
-            switchOverwriteSource.CheckedChanged += (_, _) => UpdateOutputUi();
+            switchOutputToSourceDirectory.CheckedChanged += (_, _) => UpdateOutputUi();
             UpdateOutputUi();
 
             // Both buttons go through ConvertAsync, which returns at once while a run is active,
@@ -164,11 +164,11 @@ namespace SeedGen
 
         private void UpdateOutputUi()
         {
-            bool overwrite = switchOverwriteSource.Checked;
-            btnBrowseOutput.Enabled = !overwrite;
-            txtOutputPath.ReadOnly = overwrite;
+            bool outputToSourceDirectory = switchOutputToSourceDirectory.Checked;
+            btnBrowseOutput.Enabled = !outputToSourceDirectory;
+            txtOutputPath.ReadOnly = outputToSourceDirectory;
 
-            if (overwrite)
+            if (outputToSourceDirectory)
             {
                 // In source-directory mode the box turns read-only, so its selection is cleared
                 // and focus moved off it to show that it no longer takes input.
@@ -442,7 +442,7 @@ namespace SeedGen
             var options = new TorrentSwitchOptions
             {
                 MakePrivate = makePrivate,
-                OutputToSourceDirectory = switchOverwriteSource.Checked,
+                OutputToSourceDirectory = switchOutputToSourceDirectory.Checked,
                 OutputDirectory = txtOutputPath.Text.Trim(),
                 TrackerMode = comboTrackerMode.SelectedIndex switch
                 {
@@ -508,9 +508,9 @@ namespace SeedGen
 
             // Re-enabling respects source-directory mode, so output controls come back only as
             // UpdateOutputUi would leave them.
-            btnBrowseOutput.Enabled = enabled && !switchOverwriteSource.Checked;
+            btnBrowseOutput.Enabled = enabled && !switchOutputToSourceDirectory.Checked;
             txtOutputPath.Enabled = enabled;
-            txtOutputPath.ReadOnly = !enabled || switchOverwriteSource.Checked;
+            txtOutputPath.ReadOnly = !enabled || switchOutputToSourceDirectory.Checked;
 
             btnToPrivate.Enabled = enabled;
             btnToPublic.Enabled = enabled;
@@ -518,7 +518,7 @@ namespace SeedGen
             comboTrackerMode.Enabled = enabled;
             txtTrackers.Enabled = enabled;
 
-            switchOverwriteSource.Enabled = enabled;
+            switchOutputToSourceDirectory.Enabled = enabled;
 
             switchComment.Enabled = enabled;
             txtComment.Enabled = enabled;
