@@ -170,7 +170,7 @@ namespace SeedGen
                         var statusValue = Convert.ToString(row.Cells[1].Value) ?? string.Empty;
                         return !string.Equals(statusValue, "完成", StringComparison.Ordinal);
                     })
-                    .Select(row => (ITaskRow)new DataGridViewTaskRow(listTasks, row))
+                    .Select(row => new DataGridViewTaskRow(listTasks, row))
                     .ToArray();
 
                 if (taskRows.Length == 0)

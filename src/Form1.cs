@@ -533,9 +533,9 @@ public partial class Form1 : MetroForm
             return;
         }
 
-        // 0x0084 is WM_NCHITTEST; the base handler runs first so the helper can adjust its result
-        // for the custom title bar and its buttons instead of replacing default hit testing.
-        if (m.Msg == 0x0084)
+        // The base handler runs first so the helper can adjust its result for the custom title bar
+        // and its buttons instead of replacing default hit testing.
+        if (m.Msg == WindowEffectsHelper.WM_NCHITTEST)
         {
             base.WndProc(ref m);
             windowEffects.TryAdjustNcHitTest(this, ref m, titleBar, btnClose, btnMinimize);

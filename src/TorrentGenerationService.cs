@@ -106,8 +106,7 @@ public sealed class TorrentGenerationService : ITorrentGenerationService
 
         var lastPercent = -1;
         var lastUpdateTicks = 0L;
-        EventHandler<TorrentCreatorEventArgs>? onHashed = null;
-        onHashed = (_, e) =>
+        EventHandler<TorrentCreatorEventArgs> onHashed = (_, e) =>
         {
             // Throwing inside the Hashed handler is how cancellation reaches a Create call that
             // takes no token.
@@ -169,10 +168,7 @@ public sealed class TorrentGenerationService : ITorrentGenerationService
         }
         finally
         {
-            if (onHashed != null)
-            {
-                creator.Hashed -= onHashed;
-            }
+            creator.Hashed -= onHashed;
         }
     }
 

@@ -11,8 +11,8 @@ public sealed class TorrentSwitchOptions
 {
     public string OutputDirectory { get; set; } = string.Empty;
     /// <summary>
-    /// When true, output presumably goes next to each source, and OutputDirectory is likely
-    /// ignored; only the field itself is shown here.
+    /// When true, each copy goes to a seedswitch folder beside its source, and OutputDirectory is
+    /// ignored.
     /// </summary>
     public bool OutputToSourceDirectory { get; set; }
     public TrackerUpdateMode TrackerMode { get; set; }

@@ -306,7 +306,7 @@ namespace SeedGen
 
             // The list box shows one item per entry of selectedFiles in the same order, so the
             // selected index also indexes the path list.
-            if (idx >= 0 && idx < selectedFiles.Count)
+            if (idx < selectedFiles.Count)
             {
                 selectedFiles.RemoveAt(idx);
             }
